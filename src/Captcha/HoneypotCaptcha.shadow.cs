@@ -78,7 +78,7 @@ namespace Subkismet.Captcha
 			}
 		}
 		[ShadowingAttribute("Text")]
-		public override string Text
+		public string Text
 		{
             [ShadowingAttribute("get_Text@0")]
 			get
@@ -124,7 +124,7 @@ namespace Subkismet.Captcha
 		
 		#region Methods
 		[ShadowingAttribute("Render@1")]
-		public override void Render(System.Web.UI.HtmlTextWriter writer)
+		public void Render(System.Web.UI.HtmlTextWriter writer)
 		{
 			System.Type[] a = new System.Type[1];
 			object[] b = new object[1];
@@ -134,7 +134,7 @@ namespace Subkismet.Captcha
 		}
 		
 		[ShadowingAttribute("EvaluateIsValid@0")]
-		public override bool EvaluateIsValid()
+		public bool EvaluateIsValid()
 		{
 			System.Type[] a = new System.Type[0];
 			object[] b = new object[0];
@@ -142,7 +142,7 @@ namespace Subkismet.Captcha
 		}
 		
 		[ShadowingAttribute("ControlPropertiesValid@0")]
-		public override bool ControlPropertiesValid()
+		public bool ControlPropertiesValid()
 		{
 			System.Type[] a = new System.Type[0];
 			object[] b = new object[0];

@@ -2,7 +2,6 @@ namespace Subkismet.Captcha {
     using System;
     using System.Web;
     using System.Web.UI;
-    using Subkismet.Services.Akismet;
     
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Subkismet.Captcha.InvisibleCaptcha")]

@@ -4,7 +4,6 @@ namespace Subkismet.Trackback {
     using System.Web;
     using System.Web.UI.WebControls;
     using Subkismet.Services;
-    using Subkismet.Services.Akismet;
     
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Subkismet.Trackback.TrackbackBase")]

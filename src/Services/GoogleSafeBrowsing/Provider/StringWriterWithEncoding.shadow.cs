@@ -47,7 +47,7 @@ namespace Subkismet.Services.GoogleSafeBrowsing.Provider
 		
 		#region Properties
         [ShadowingAttribute("Encoding")]
-		public override System.Text.Encoding Encoding
+		public System.Text.Encoding Encoding
 		{
             [ShadowingAttribute("get_Encoding@0")]
 			get

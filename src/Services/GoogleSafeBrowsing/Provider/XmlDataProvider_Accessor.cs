@@ -61,7 +61,7 @@ namespace Subkismet.Services.GoogleSafeBrowsing.Provider
         /// order as the values so the two-parameter overload is matched.
         /// </summary>
         [Microsoft.VisualStudio.TestTools.UnitTesting.Shadowing("Initialize@2")]
-        public override void Initialize(string name, global::System.Collections.Specialized.NameValueCollection config)
+        public void Initialize(string name, global::System.Collections.Specialized.NameValueCollection config)
         {
             System.Type[] argumentTypes = new System.Type[2];
             object[] argumentValues = new object[2];
