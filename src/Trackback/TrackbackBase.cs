@@ -103,11 +103,12 @@ namespace Subkismet.Trackback
         private void ProcessTrackback(HttpContext context)
         {
             HttpRequest request = context.Request;
-            _PostId = request["id"];
-            _Title = request.Form["title"];
-            _Excerpt = request.Form["excerpt"];
-            _BlogName = request.Form["blog_name"];
-            _Url = request.Form["url"];
+            _PostId = request.Unvalidated["id"];
+            // Unvalidated: a ping's excerpt may hold HTML, which ExamineRequest looks at.
+            _Title = request.Unvalidated.Form["title"];
+            _Excerpt = request.Unvalidated.Form["excerpt"];
+            _BlogName = request.Unvalidated.Form["blog_name"];
+            _Url = request.Unvalidated.Form["url"];
 
             if (request.HttpMethod != "POST" || string.IsNullOrEmpty(_Url) || !DoesPostExist(_PostId))
             {
