@@ -38,7 +38,8 @@ public static class Services
 }
 
 /// <summary>
-/// A web server on this machine that answers every request with Body and notes what it got.
+/// A web server on this machine that answers every request with Body and notes what it got;
+/// it answers as a proxy too.
 /// </summary>
 public sealed class TestHttpServer : IDisposable
 {
@@ -49,8 +50,9 @@ public sealed class TestHttpServer : IDisposable
 
     public TestHttpServer()
     {
-        Url = "http://127.0.0.1:" + Services.FreePort() + "/";
-        listener.Prefixes.Add(Url);
+        int port = Services.FreePort();
+        Url = "http://127.0.0.1:" + port + "/";
+        listener.Prefixes.Add("http://*:" + port + "/");
         listener.Start();
         new Thread(() =>
         {
