@@ -71,15 +71,23 @@ namespace Subkismet.Captcha
             }
             try
             {
-                if (answer.Expired)
-                {
-                    throw new CaptchaExpiredException(CaptchaExpiredErrorMessage);
-                }
+                return IsAnswerCorrect(answer);
             }
             catch (CaptchaExpiredException)
             {
                 expired = true;
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// Whether the client sent the expected answer; raises CaptchaExpiredException when it came too late.
+        /// </summary>
+        private bool IsAnswerCorrect(AnswerAndDate answer)
+        {
+            if (answer.Expired)
+            {
+                throw new CaptchaExpiredException(CaptchaExpiredErrorMessage);
             }
             string clientAnswer = GetClientSpecifiedAnswer();
             return clientAnswer != null && string.Equals(answer.Answer, clientAnswer.Trim(), StringComparison.OrdinalIgnoreCase);
