@@ -33,22 +33,22 @@ namespace Subkismet.Services.GoogleSafeBrowsing
         }
 
         /// <summary>
-        /// The authority part of a URL, "user@host:port" with or without a scheme.
+        /// The host and port of a URL, with or without a scheme.
         /// </summary>
-        private static string GetAuthority(string url)
+        private static string GetHostAndPort(string url)
         {
             int schemeEnd = url.IndexOf("://", StringComparison.Ordinal);
             string rest = schemeEnd < 0 ? url : url.Substring(schemeEnd + 3);
             int end = rest.IndexOfAny(new char[] { '/', '?' });
-            return end < 0 ? rest : rest.Substring(0, end);
+            string authority = end < 0 ? rest : rest.Substring(0, end);
+            return authority.Substring(authority.LastIndexOf('@') + 1);
         }
 
         private static string GetPort(string url)
         {
-            string authority = GetAuthority(url);
-            authority = authority.Substring(authority.LastIndexOf('@') + 1);
-            int colon = authority.LastIndexOf(':');
-            return colon < 0 ? string.Empty : authority.Substring(colon);
+            string hostAndPort = GetHostAndPort(url);
+            int colon = hostAndPort.LastIndexOf(':');
+            return colon < 0 ? string.Empty : hostAndPort.Substring(colon);
         }
 
         /// <summary>
@@ -56,10 +56,9 @@ namespace Subkismet.Services.GoogleSafeBrowsing
         /// </summary>
         public string GetHostName(string url)
         {
-            string host = GetAuthority(url);
-            host = host.Substring(host.LastIndexOf('@') + 1);
-            int colon = host.LastIndexOf(':');
-            return colon < 0 ? host : host.Substring(0, colon);
+            string hostAndPort = GetHostAndPort(url);
+            int colon = hostAndPort.LastIndexOf(':');
+            return colon < 0 ? hostAndPort : hostAndPort.Substring(0, colon);
         }
 
         /// <summary>
