@@ -12,7 +12,6 @@ namespace Subkismet.Services.GoogleSafeBrowsing
     public class Canonicalization
     {
         private static readonly Regex consecutiveDots = new Regex(@"\.{2,}");
-        private static readonly Regex consecutiveSlashes = new Regex("/{2,}");
         private static readonly Regex escape = new Regex("%([0-9A-Fa-f]{2})");
 
         public string GetCanonicalizedUrl(string url)
@@ -37,11 +36,16 @@ namespace Subkismet.Services.GoogleSafeBrowsing
         /// </summary>
         private static string GetHostAndPort(string url)
         {
-            int schemeEnd = url.IndexOf("://", StringComparison.Ordinal);
-            string rest = schemeEnd < 0 ? url : url.Substring(schemeEnd + 3);
+            string rest = WithoutScheme(url);
             int end = rest.IndexOfAny(new char[] { '/', '?' });
             string authority = end < 0 ? rest : rest.Substring(0, end);
             return authority.Substring(authority.LastIndexOf('@') + 1);
+        }
+
+        private static string WithoutScheme(string url)
+        {
+            int schemeEnd = url.IndexOf("://", StringComparison.Ordinal);
+            return schemeEnd < 0 ? url : url.Substring(schemeEnd + 3);
         }
 
         private static string GetPort(string url)
@@ -66,8 +70,7 @@ namespace Subkismet.Services.GoogleSafeBrowsing
         /// </summary>
         public string GetRemainder(string url)
         {
-            int schemeEnd = url.IndexOf("://", StringComparison.Ordinal);
-            string rest = schemeEnd < 0 ? url : url.Substring(schemeEnd + 3);
+            string rest = WithoutScheme(url);
             int start = rest.IndexOfAny(new char[] { '/', '?' });
             if (start < 0)
             {
@@ -182,7 +185,8 @@ namespace Subkismet.Services.GoogleSafeBrowsing
             string path = queryStart < 0 ? remainder : remainder.Substring(0, queryStart);
             string query = queryStart < 0 ? string.Empty : remainder.Substring(queryStart);
 
-            string[] segments = consecutiveSlashes.Replace(path, "/").Split('/');
+            // Empty segments, from runs of slashes, are dropped.
+            string[] segments = path.Split('/');
             StringBuilder resolved = new StringBuilder();
             List<string> kept = new List<string>();
             bool trailingSlash = false;
