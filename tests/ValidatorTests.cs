@@ -120,7 +120,8 @@ public class ValidatorTests
     [Fact]
     public void HoneypotIsValidOnlyWhenItsHiddenFieldStaysEmpty()
     {
-        HoneypotCaptcha honeypot = new HoneypotCaptcha { ID = "trap", Text = "Leave me", ErrorMessage = "No robots", ErrorCssClass = "error" };
+        HoneypotCaptcha honeypot = new HoneypotCaptcha { ID = "trap", ErrorMessage = "No robots", ErrorCssClass = "error" };
+        HoneypotCaptcha_Accessor.AttachShadow(honeypot).Text = "Leave me";
         string html = Show(honeypot);
         Assert.Contains("<div style=\"display:none;\">", html);
         Assert.Contains("<label for=\"trap\">Leave me</label><input type=\"text\" name=\"trap\" id=\"trap\" value=\"\"", html);
