@@ -73,7 +73,7 @@ namespace Subkismet
 		
 		#region Methods
 		[ShadowingAttribute("System.Runtime.Serialization.ISerializable.GetObjectData@2")]
-		public void __n495877867eda17e4e59c34c1(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+		public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 		{
 			System.Type[] a = new System.Type[2];
 			object[] b = new object[2];
